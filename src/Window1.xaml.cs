@@ -39,16 +39,16 @@ namespace WpfApplication1
 
 		private static ArrayList GetObjectData()
 		{
-			var conn = new ArrayList();
+			var data = new ArrayList();
 
-			conn.Add(new TestListItem("Item 1", 1));
-			conn.Add(new TestListItem("Item 2", null));
-			conn.Add(new TestListItem("Item 3", 3));
-			conn.Add(new TestListItem("Item 4", 4));
+			data.Add(new TestListItem("Item 1", 1));
+			data.Add(new TestListItem("Item 2", null));
+			data.Add(new TestListItem("Item 3", 3));
+			data.Add(new TestListItem("Item 4", 4));
 			// Items 4 and 5 share the value 4.
-			conn.Add(new TestListItem("Item 5", 4));
+			data.Add(new TestListItem("Item 5", 4));
 
-			return conn;
+			return data;
 		}
 
 		private void changeSelectedRow()
